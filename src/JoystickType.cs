@@ -1,0 +1,6 @@
+using UnityEngine;
+
+/// <summary>
+/// How the stick is placed on screen.
+/// </summary>
+public enum JoystickType { Fixed, Floating, Dynamic }

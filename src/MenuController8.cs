@@ -1,0 +1,13 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class MenuController8 : MonoBehaviour
+{   
+    /// <summary>
+    /// Button handler; the scene name must exist in build settings.
+    /// </summary>
+    public void PlayGame()
+    {
+        SceneManager.LoadScene("Menu8");
+	}
+}
