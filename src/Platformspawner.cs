@@ -90,8 +90,8 @@ public class Platformspawner : MonoBehaviour
                     else{
                         k = false;
                     }
-                    distance = platformSpawn3.transform.position; 
                 }
+                distance = platformSpawn3.transform.position; 
             }
         }
     }
