@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Turns to face the player and steers straight toward them every frame; the player reference has
-/// to be assigned after spawning or Update fails.
+/// Turns to face the player, found by its Player tag at Start, and steers straight toward them
+/// every frame.
 /// </summary>
 public class EnemyMovement : MonoBehaviour
 {
@@ -23,7 +23,7 @@ public class EnemyMovement : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-
+        player = GameObject.FindWithTag("Player").transform;
     }
 
     // Update is called once per frame

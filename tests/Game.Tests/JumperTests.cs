@@ -13,19 +13,6 @@ public class JumperTests : SceneTest
         return player;
     }
 
-    static readonly string[] Points = { "leftPos", "rightPos", "upPos", "downPos", "downleftPos", "rightupPos" };
-
-    static void SetSpawn(MonoBehaviour spawner, params GameObject[] prefabs)
-    {
-        Set(spawner, "monsterReference", prefabs);
-        for (int i = 0; i < Points.Length; i++)
-        {
-            var point = new GameObject(Points[i]).transform;
-            point.position = new Vector3(10 + i, i, 0);
-            Set(spawner, Points[i], point);
-        }
-    }
-
     static GameObject EnemyPrefab(string name)
     {
         var enemy = Engine.Prefab(new GameObject(name) { tag = "Enemy" });
