@@ -10,8 +10,17 @@ namespace UnityEngine
 
     public class Animator : Behaviour
     {
-        readonly Dictionary<string, bool> bools = new Dictionary<string, bool>();
-        readonly Dictionary<string, int> ints = new Dictionary<string, int>();
+        Dictionary<string, bool> bools = new Dictionary<string, bool>();
+        Dictionary<string, int> ints = new Dictionary<string, int>();
+
+        // A copy gets parameters of its own.
+        internal override Object CloneFor(Dictionary<Object, Object> map)
+        {
+            var copy = (Animator)base.CloneFor(map);
+            (copy.bools, copy.ints) = (new Dictionary<string, bool>(bools), new Dictionary<string, int>(ints));
+            return copy;
+        }
+
         public void SetBool(string name, bool value) => bools[name] = value;
         public bool GetBool(string name) => bools.TryGetValue(name, out bool value) && value;
         public void SetInteger(string name, int value) => ints[name] = value;

@@ -36,7 +36,7 @@ namespace UnityEngine
         public static void Destroy(Object obj, float t = 0f) => Engine.destroys.Add((obj, Time.now + t));
 
         // Copies the fields of this object; references to the copied object's own parts are remapped.
-        internal Object CloneFor(Dictionary<Object, Object> map)
+        internal virtual Object CloneFor(Dictionary<Object, Object> map)
         {
             var copy = (Object)MemberwiseClone();
             map[this] = copy;

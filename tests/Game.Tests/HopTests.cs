@@ -53,11 +53,16 @@ public class HopTests : SceneTest
         Assert.Equal(0, platform.transform.position.y);
 
         Enter(pos, At(0.01f));
-        Engine.Release(KeyCode.D);
+        Engine.Release(KeyCode.A);
+        Frames(40);
+        Assert.Equal((0.01f, -0.77f, 2, -3f), (player.transform.position.x, player.transform.position.y, MoveUp.score_, platform.transform.position.y));
+
+        Enter(pos, At(4.32f));
+        Engine.Release(KeyCode.A);
         Frames(40);
         Assert.False(player);
-        Assert.Equal((true, 0f, 3, 1, 6f, 0), (player.gameOverCanvas.activeSelf, Time.timeScale, Key("Money"), MoveUp.coin1, Timer1.timeRemaining, MoveUp.score_));
-        Assert.Equal("+1", coin.coin.text);
+        Assert.Equal((true, 0f, 4, 2, 6f, 0), (player.gameOverCanvas.activeSelf, Time.timeScale, Key("Money"), MoveUp.coin1, Timer1.timeRemaining, MoveUp.score_));
+        Assert.Equal("+2", coin.coin.text);
     }
 
     [Fact]

@@ -67,6 +67,9 @@ public class JumperTests : SceneTest
         Engine.Release(KeyCode.A);
         Engine.Frame(0.25f);
         Assert.Equal((-2.5f, false, true), (player.transform.position.x, anim.GetBool("Walk"), player.sr.flipX));
+        Engine.Press(KeyCode.D);
+        Engine.Frame();
+        Assert.False(player.sr.flipX);
 
         var ground = new GameObject("Ground") { tag = "Ground" };
         foreach (bool touch in new[] { false, true, false, true })
