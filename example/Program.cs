@@ -26,8 +26,6 @@ public class FlappyScene
     public readonly Flap bird;
     public readonly GameObject gameOverCanvas = new GameObject("GameOverCanvas");
     public readonly Score1 score;
-    public readonly HighScore1 highScore;
-    public readonly FirstTimeFlappy hint;
 
     public FlappyScene()
     {
@@ -55,9 +53,9 @@ public class FlappyScene
         score = new GameObject("Score").AddComponent<Score1>();
         score.myScore = new GameObject("ScoreText").AddComponent<TextMeshProUGUI>();
         score.myScore1 = new GameObject("CoinsText").AddComponent<TextMeshProUGUI>();
-        highScore = new GameObject("HighScore").AddComponent<HighScore1>();
+        var highScore = new GameObject("HighScore").AddComponent<HighScore1>();
         highScore.highScore1 = new GameObject("HighScoreText").AddComponent<TextMeshProUGUI>();
-        hint = new GameObject("FirstTime").AddComponent<FirstTimeFlappy>();
+        var hint = new GameObject("FirstTime").AddComponent<FirstTimeFlappy>();
         hint.text1 = new GameObject("TapHint");
         Engine.Frame();
     }

@@ -18,8 +18,7 @@ public class HopTests : SceneTest
 
     static MoveUp HopPlayer()
     {
-        var go = At(0, -0.77f, "Player");
-        go.transform.position = new Vector3(0, -0.77f, -2);
+        var go = new GameObject("Player") { tag = "Player", transform = { position = new Vector3(0, -0.77f, -2) } };
         go.AddComponent<Animator>();
         var player = go.AddComponent<MoveUp>();
         (player.score_1, player.gameOverCanvas) = (Label(), new GameObject("Canvas"));
