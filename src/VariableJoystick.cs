@@ -11,6 +11,8 @@ public class VariableJoystick : Joystick
 
     protected override void Start()
     {
+        // A negative threshold becomes positive, as in DynamicJoystick.
+        moveThreshold = Mathf.Abs(moveThreshold);
         base.Start();
         // Floating and Dynamic stay hidden until a press.
         background.gameObject.SetActive(joystickType == JoystickType.Fixed);

@@ -112,6 +112,8 @@ namespace UnityEngine
 
         public void SendMessage(string methodName, object value = null)
         {
+            // Unity sends nothing to an inactive object.
+            if (!activeSelf) return;
             foreach (var c in components.ToArray()) Engine.Send(c, methodName, value);
         }
 
