@@ -7,7 +7,7 @@ public class Allowed : MonoBehaviour
     /// <summary>
     /// Input gate read by MoveUp and PlatDown; opens 0.1 s after start and is never reset here.
     /// </summary>
-    public static bool q;
+    public static bool open;
     private void Start()
     {
         StartCoroutine(waiter());
@@ -16,6 +16,6 @@ public class Allowed : MonoBehaviour
     {
     	// Scaled time, so it never finishes while timeScale is 0.
     	yield return new WaitForSeconds(0.1f);
-    	q = true;
+    	open = true;
     }
 }

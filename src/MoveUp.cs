@@ -15,9 +15,9 @@ public class MoveUp : MonoBehaviour
     private string WALK_ANIMATION = "select";
     private Animator anim;
     /// <summary>
-    /// pl is 0 during a hop, read by PlatDown; score_ and coin1 are read by other scripts.
+    /// landed is 0 during a hop, read by PlatDown; score_ and coin1 are read by other scripts.
     /// </summary>
-    public static int pl = 1, score_ = 0, coin1 = 0;
+    public static int landed = 1, score_ = 0, coin1 = 0;
     public TextMeshProUGUI score_1;
     public GameObject gameOverCanvas;
     private void Awake()
@@ -43,7 +43,7 @@ public class MoveUp : MonoBehaviour
             pulgfg = 1;
         }
         // Exact float compare works because landing snaps y to -0.77.
-        if(pulgfg == 1 && gameObject.transform.position.y == -0.77f && y1 == 0 && Allowed.q)
+        if(pulgfg == 1 && gameObject.transform.position.y == -0.77f && y1 == 0 && Allowed.open)
         {
             y1 = 1;
             f = 0;
@@ -54,7 +54,7 @@ public class MoveUp : MonoBehaviour
             trans1 = gameObject.transform.position + new Vector3(0, 0.77f, 0);
             t = 1;
             f = 1;
-            pl = 0;
+            landed = 0;
         }
         if(t == 1)
         {
@@ -70,12 +70,12 @@ public class MoveUp : MonoBehaviour
 	        // Checks the landing side when within 0.4 of the top; k1 limits this to once per hop.
 	        if(k1 == 1 && gameObject.transform.position.y > trans1.y - 0.4f)
 	        {
-	            // Pos.g is the platform offset from the reference; the key must match its sign.
-	            if((Pos.g<0 && r==1)||(Pos.g>0 && r==2))
+	            // Pos.offset is the platform offset from the reference; the key must match its sign.
+	            if((Pos.offset<0 && r==1)||(Pos.offset>0 && r==2))
 	            {
 	                if(k == 1)
 	                {
-	                    gameObject.transform.position = new Vector3(Pos.r, gameObject.transform.position.y, -2f);
+	                    gameObject.transform.position = new Vector3(Pos.x, gameObject.transform.position.y, -2f);
 	                    k = 0;
 	                    k1 = 0;
 	                }
@@ -99,7 +99,7 @@ public class MoveUp : MonoBehaviour
             {
                 gameObject.transform.position = new Vector3(gameObject.transform.position.x, -0.77f, -2f);
                 t = 0;
-                pl = 1;
+                landed = 1;
                 y1 = 0;
                 k = 1;
                 pulgfg = 0;
@@ -112,7 +112,7 @@ public class MoveUp : MonoBehaviour
             PlatUpOver();
             gameObject.transform.position = new Vector3(gameObject.transform.position.x, -0.77f, -2f);
             t = 0;
-            pl = 1;
+            landed = 1;
             y1 = 0;
             k = 1;
             pulgfg = 0;
@@ -125,14 +125,14 @@ public class MoveUp : MonoBehaviour
     public void PlatUpOver()
     {
         gameOverCanvas.SetActive(true);
-        gameObject.transform.position = new Vector3(-Pos.r, gameObject.transform.position.y, -2f);
+        gameObject.transform.position = new Vector3(-Pos.x, gameObject.transform.position.y, -2f);
         Time.timeScale = 0f;
         // Destroy is deferred to the end of the frame, so the later lines still run.
         Destroy(gameObject);
         PlayerPrefs.SetInt("Money", PlayerPrefs.GetInt("Money", 0) + score_);
         gameObject.transform.position = new Vector3(gameObject.transform.position.x, -0.77f, -2f);
         t = 0;
-        pl = 1;
+        landed = 1;
         y1 = 0;
         k = 1;
         pulgfg = 0;

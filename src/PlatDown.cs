@@ -15,18 +15,18 @@ public class PlatDown : MonoBehaviour
     private void Update()
     {
         // Arms r once per landing so a single key press moves it down only once.
-        if(MoveUp.pl == 0)
+        if(MoveUp.landed == 0)
         {
             f = 1;
         }
-        else if(MoveUp.pl == 1 && f == 1)
+        else if(MoveUp.landed == 1 && f == 1)
         {
             r = 1;
             f = 0;
         }
         if(Input.GetKeyUp("a") || Input.GetKeyUp("d"))
         {
-            if(r == 1 && Allowed.q)
+            if(r == 1 && Allowed.open)
             {
                 // Untagging lets a "Spawned" platform join the drop.
                 trans1 = transform.position + new Vector3(0, -3f, 0);

@@ -2,14 +2,14 @@ using UnityEngine;
 
 public class Pos : MonoBehaviour
 {
-    public static float r, g;
+    public static float x, offset;
     public GameObject P;
     /// <summary>
-    /// r is the touched object's x; g is its offset from P, used as the landing side.
+    /// x is the touched object's x; offset is x less P's x, used as the landing side.
     /// </summary>
     private void OnTriggerEnter2D (Collider2D collision)
     {
-        r = collision.gameObject.transform.position.x;
-        g = r - P.transform.position.x;
+        x = collision.gameObject.transform.position.x;
+        offset = x - P.transform.position.x;
     }
 }

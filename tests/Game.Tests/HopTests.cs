@@ -7,7 +7,7 @@ public class HopTests : SceneTest
 {
     static readonly float[] Four = { -6.465f, -2.155f, 2.157f, 6.471f }, Three = { -4.300f, 0.010f, 4.320f };
 
-    public HopTests() => (Allowed.q, MoveUp.pl, MoveUp.score_, MoveUp.coin1, Timer1.timeRemaining, PlatSpawner.y) = (false, 1, 0, 0, 6, 1);
+    public HopTests() => (Allowed.open, MoveUp.landed, MoveUp.score_, MoveUp.coin1, Timer1.timeRemaining, PlatSpawner.canSpawn) = (false, 1, 0, 0, 6, 1);
 
     static GameObject At(float x, float y = 0, string tag = "Untagged")
     {
@@ -39,12 +39,12 @@ public class HopTests : SceneTest
         var coin = Make<Coin>();
         coin.coin = Label();
         Frames(3, 0.04f);
-        Assert.False(Allowed.q);
+        Assert.False(Allowed.open);
         Engine.Frame(0.04f);
-        Assert.True(Allowed.q);
+        Assert.True(Allowed.open);
 
         Enter(pos, At(4.32f));
-        Assert.Equal((4.32f, 4.32f), (Pos.r, Pos.g));
+        Assert.Equal((4.32f, 4.32f), (Pos.x, Pos.offset));
         Engine.Release(KeyCode.D);
         Frames(40);
         Assert.Equal(new Vector3(4.32f, -0.77f, -2), player.transform.position);
@@ -133,7 +133,7 @@ public class HopTests : SceneTest
     [Fact]
     public void PlatformsDropOnceALandingSpawnedOnesWaitAndTheSpawnerAndGroundCheckWork()
     {
-        Allowed.q = true;
+        Allowed.open = true;
         var platform = At(0, 5).AddComponent<PlatDown>();
         Engine.Release(KeyCode.A);
         Engine.Frame();
@@ -142,9 +142,9 @@ public class HopTests : SceneTest
         Engine.Release(KeyCode.D);
         Frames(10);
         Assert.Equal((10.33f, "Spawned"), (platform.transform.position.y, platform.tag));
-        MoveUp.pl = 0;
+        MoveUp.landed = 0;
         Engine.Frame();
-        MoveUp.pl = 1;
+        MoveUp.landed = 1;
         Engine.Frame();
         Engine.Release(KeyCode.D);
         Frames(10);
