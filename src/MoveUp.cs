@@ -7,11 +7,12 @@ using TMPro;
 /// </summary>
 public class MoveUp : MonoBehaviour
 {
-    private Vector3 trans1;
+    private Vector3 hopTop;
     /// <summary>
-    /// pulgfg keeps one key at a time; r is 1 for a and 2 for d; t is phase, 1 rising, 2 falling.
+    /// keyTaken keeps one key at a time; side is 1 for a and 2 for d; phase is 1 rising, 2
+    /// falling.
     /// </summary>
-    private int y1 = 0, pulgfg = 0, r = 0, f = 1, k = 1, t = 0, k1 = 1;
+    private int hopping = 0, keyTaken = 0, side = 0, topSet = 1, canSnap = 1, phase = 0, checkSide = 1;
     private string WALK_ANIMATION = "select";
     private Animator anim;
     /// <summary>
@@ -32,52 +33,52 @@ public class MoveUp : MonoBehaviour
     }
     private void Update()
     {
-        if(Input.GetKeyUp("a") && pulgfg == 0)
+        if(Input.GetKeyUp("a") && keyTaken == 0)
         {
-            r = 1;
-            pulgfg = 1;
+            side = 1;
+            keyTaken = 1;
         }
-        if(Input.GetKeyUp("d") && pulgfg == 0)
+        if(Input.GetKeyUp("d") && keyTaken == 0)
         {
-            r = 2;
-            pulgfg = 1;
+            side = 2;
+            keyTaken = 1;
         }
         // Exact float compare works because landing snaps y to -0.77.
-        if(pulgfg == 1 && gameObject.transform.position.y == -0.77f && y1 == 0 && Allowed.open)
+        if(keyTaken == 1 && gameObject.transform.position.y == -0.77f && hopping == 0 && Allowed.open)
         {
-            y1 = 1;
-            f = 0;
+            hopping = 1;
+            topSet = 0;
         }
-        if(f == 0)
+        if(topSet == 0)
         {
-            // Sets the jump top once; f keeps a hop from being set up again.
-            trans1 = gameObject.transform.position + new Vector3(0, 0.77f, 0);
-            t = 1;
-            f = 1;
+            // Sets the jump top once; topSet keeps a hop from being set up again.
+            hopTop = gameObject.transform.position + new Vector3(0, 0.77f, 0);
+            phase = 1;
+            topSet = 1;
             landed = 0;
         }
-        if(t == 1)
+        if(phase == 1)
         {
-            if(gameObject.transform.position.y <= trans1.y)
+            if(gameObject.transform.position.y <= hopTop.y)
             {
                 // Rises 0.36 * 23, about 8.3 units per second.
                 gameObject.transform.position += new Vector3(0, 0.36f, 0) * 23 * Time.deltaTime;
             }
             else
             {
-                t = 2;
+                phase = 2;
             }
-	        // Checks the landing side when within 0.4 of the top; k1 limits this to once per hop.
-	        if(k1 == 1 && gameObject.transform.position.y > trans1.y - 0.4f)
+	        // Checks the landing side once per hop (checkSide), within 0.4 of the top.
+	        if(checkSide == 1 && gameObject.transform.position.y > hopTop.y - 0.4f)
 	        {
 	            // Pos.offset is the platform offset from the reference; the key must match its sign.
-	            if((Pos.offset<0 && r==1)||(Pos.offset>0 && r==2))
+	            if((Pos.offset<0 && side==1)||(Pos.offset>0 && side==2))
 	            {
-	                if(k == 1)
+	                if(canSnap == 1)
 	                {
 	                    gameObject.transform.position = new Vector3(Pos.x, gameObject.transform.position.y, -2f);
-	                    k = 0;
-	                    k1 = 0;
+	                    canSnap = 0;
+	                    checkSide = 0;
 	                }
 	                score_ = score_ + 1; 
 		            score_1.text = score_.ToString();
@@ -88,7 +89,7 @@ public class MoveUp : MonoBehaviour
 	            }
 	        }
         }
-        if(t == 2)
+        if(phase == 2)
         {
             if(gameObject.transform.position.y > -0.77f)
             {
@@ -98,12 +99,12 @@ public class MoveUp : MonoBehaviour
             if(gameObject.transform.position.y < -0.77f)
             {
                 gameObject.transform.position = new Vector3(gameObject.transform.position.x, -0.77f, -2f);
-                t = 0;
+                phase = 0;
                 landed = 1;
-                y1 = 0;
-                k = 1;
-                pulgfg = 0;
-                k1 = 1;
+                hopping = 0;
+                canSnap = 1;
+                keyTaken = 0;
+                checkSide = 1;
             }
         }
         // Timer1 sets 0 exactly when time runs out, so this compare can hit.
@@ -111,12 +112,12 @@ public class MoveUp : MonoBehaviour
         {
             PlatUpOver();
             gameObject.transform.position = new Vector3(gameObject.transform.position.x, -0.77f, -2f);
-            t = 0;
+            phase = 0;
             landed = 1;
-            y1 = 0;
-            k = 1;
-            pulgfg = 0;
-            k1 = 1;
+            hopping = 0;
+            canSnap = 1;
+            keyTaken = 0;
+            checkSide = 1;
         }
     }
     /// <summary>
@@ -131,12 +132,12 @@ public class MoveUp : MonoBehaviour
         Destroy(gameObject);
         PlayerPrefs.SetInt("Money", PlayerPrefs.GetInt("Money", 0) + score_);
         gameObject.transform.position = new Vector3(gameObject.transform.position.x, -0.77f, -2f);
-        t = 0;
+        phase = 0;
         landed = 1;
-        y1 = 0;
-        k = 1;
-        pulgfg = 0;
-        k1 = 1;
+        hopping = 0;
+        canSnap = 1;
+        keyTaken = 0;
+        checkSide = 1;
         // A zero score keeps the last round's coin display.
         if(score_ > 0)
         {
