@@ -5,8 +5,8 @@ using UnityEngine;
 /// </summary>
 public class PlatDown : MonoBehaviour
 {
-    private Vector3 trans1;
-    private int t, r, f = 1;
+    private Vector3 target;
+    private int dropping, armed, hopped = 1;
     public GameObject Player;
     private void Start()
     {
@@ -14,38 +14,38 @@ public class PlatDown : MonoBehaviour
     }
     private void Update()
     {
-        // Arms r once per landing so a single key press moves it down only once.
+        // Arms the drop once per landing so a single key press moves it down only once.
         if(MoveUp.landed == 0)
         {
-            f = 1;
+            hopped = 1;
         }
-        else if(MoveUp.landed == 1 && f == 1)
+        else if(MoveUp.landed == 1 && hopped == 1)
         {
-            r = 1;
-            f = 0;
+            armed = 1;
+            hopped = 0;
         }
         if(Input.GetKeyUp("a") || Input.GetKeyUp("d"))
         {
-            if(r == 1 && Allowed.open)
+            if(armed == 1 && Allowed.open)
             {
                 // Untagging lets a "Spawned" platform join the drop.
-                trans1 = transform.position + new Vector3(0, -3f, 0);
-                t = 1;
-                r = 0;
+                target = transform.position + new Vector3(0, -3f, 0);
+                dropping = 1;
+                armed = 0;
                 gameObject.tag = "Untagged";
             }
         }
-	    if(gameObject.tag != "Spawned" && t == 1)
+	    if(gameObject.tag != "Spawned" && dropping == 1)
 	    {
-	        if(transform.position.y > trans1.y)
+	        if(transform.position.y > target.y)
 	        {
 	            // Falls 30 units per second, then snaps to the target so it does not overshoot.
 	            transform.position += new Vector3(0, -1f, 0) * 30 * Time.deltaTime;
 	        }
-	        else if(transform.position.y <= trans1.y)
+	        else if(transform.position.y <= target.y)
 	        {
-	            transform.position = trans1;
-	            t = 0;
+	            transform.position = target;
+	            dropping = 0;
 	        }
 	    }
     }
