@@ -10,7 +10,7 @@ public class Flap : MonoBehaviour
 
     private Animator anim;
     private string WALK_ANIMATION = "Walk";
-    private string WALK_ANIMATION1 = "select";
+    private string SELECT_ANIMATION = "select";
 
     public float velocity = 1f;
 
@@ -23,7 +23,7 @@ public class Flap : MonoBehaviour
     {
         rb = GetComponent<Rigidbody2D>();
         // The saved character index chooses the skin animation, and a missing key gives 0.
-        anim.SetInteger(WALK_ANIMATION1, PlayerPrefs.GetInt("character"));
+        anim.SetInteger(SELECT_ANIMATION, PlayerPrefs.GetInt("character"));
     }
 
     private void Update()

@@ -13,7 +13,7 @@ public class MoveUp : MonoBehaviour
     /// falling.
     /// </summary>
     private int hopping = 0, keyTaken = 0, side = 0, topSet = 1, canSnap = 1, phase = 0, checkSide = 1;
-    private string WALK_ANIMATION = "select";
+    private string SELECT_ANIMATION = "select";
     private Animator anim;
     /// <summary>
     /// landed is 0 during a hop, read by PlatDown; score_ and coin1 are read by other scripts.
@@ -29,7 +29,7 @@ public class MoveUp : MonoBehaviour
     {
         Time.timeScale = 1f;
         // Animator int "select" picks the skin; 0 when no character is saved.
-        anim.SetInteger (WALK_ANIMATION, PlayerPrefs.GetInt("character"));
+        anim.SetInteger (SELECT_ANIMATION, PlayerPrefs.GetInt("character"));
     }
     private void Update()
     {

@@ -16,7 +16,7 @@ public class Player : MonoBehaviour
 
     private Animator anim;
     private string WALK_ANIMATION = "Walk";
-    private string WALK_ANIMATION1 = "select";
+    private string SELECT_ANIMATION = "select";
     public GameManager2 gameManager;
     /// <summary>
     /// Static so GameManager2 can read the death position after this object is destroyed.
@@ -30,7 +30,7 @@ public class Player : MonoBehaviour
     }
     void Start()
     {
-        anim.SetInteger(WALK_ANIMATION1, PlayerPrefs.GetInt("character"));
+        anim.SetInteger(SELECT_ANIMATION, PlayerPrefs.GetInt("character"));
     }
     private void Update()
     {

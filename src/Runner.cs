@@ -9,7 +9,7 @@ public class Runner : MonoBehaviour
     public GameManager3 gameManager1;
 
     private string WALK_ANIMATION = "Walk";
-    private string WALK_ANIMATION1 = "select";
+    private string SELECT_ANIMATION = "select";
     private Animator anim;
     
     private void Awake()
@@ -22,7 +22,7 @@ public class Runner : MonoBehaviour
     private void Start()
     {
         rb = GetComponent <Rigidbody2D> ();
-        anim.SetInteger (WALK_ANIMATION1, PlayerPrefs.GetInt("character"));
+        anim.SetInteger (SELECT_ANIMATION, PlayerPrefs.GetInt("character"));
     }
     private void Update()
     {

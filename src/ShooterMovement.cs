@@ -21,7 +21,7 @@ public class ShooterMovement : MonoBehaviour
     private SpriteRenderer sr;
 
     private string WALK_ANIMATION = "Walk";
-    private string WALK_ANIMATION1 = "select";
+    private string SELECT_ANIMATION = "select";
 
 
 
@@ -40,7 +40,7 @@ public class ShooterMovement : MonoBehaviour
     {
         
         // A saved value of 0 is used when no character has been chosen.
-        anim.SetInteger(WALK_ANIMATION1, PlayerPrefs.GetInt("character"));
+        anim.SetInteger(SELECT_ANIMATION, PlayerPrefs.GetInt("character"));
 
     }
 
