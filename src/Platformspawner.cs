@@ -12,8 +12,8 @@ public class Platformspawner : MonoBehaviour
     /// <summary>
     /// Last spawn position; starts near 0.
     /// </summary>
-    private Vector3 distance = new Vector3(0f, 0.03f, 0f);
-    private int y;
+    private Vector3 lastSpawn = new Vector3(0f, 0.03f, 0f);
+    private int afterPlatform2;
     private void Start()
     {
         StartCoroutine(SpawnPlatforms());
@@ -23,14 +23,14 @@ public class Platformspawner : MonoBehaviour
         while(true)
         {
             // Random gap after ordinary spawns; a fixed 2.25 s after a platform2 spawn.
-            if(y == 0)
+            if(afterPlatform2 == 0)
             {
                 yield return new WaitForSeconds(Random.Range(2f, 2.75f));
             }
             else
             {
                 yield return new WaitForSeconds(2.25f);
-                y = 0;
+                afterPlatform2 = 0;
             }
             // Upper bound is exclusive: 0 to 5 is platform1 (60%), 6 to 7 platform2 (20%), 8 to 9
             // platform3.
@@ -39,15 +39,15 @@ public class Platformspawner : MonoBehaviour
             {
                 GameObject platformSpawn1 = Instantiate(platform1);
                 platformSpawn1.transform.position = transform.position + new Vector3(0, Random.Range(0, height), 0);
-                bool k = true;
+                bool rerolling = true;
                 // Rerolls until within distance1 of the last height; never ends if height offsets
                 // can't reach it.
-                while(k){
-                    if(Mathf.Abs(platformSpawn1.transform.position.y - distance.y) > distance1){
+                while(rerolling){
+                    if(Mathf.Abs(platformSpawn1.transform.position.y - lastSpawn.y) > distance1){
                         platformSpawn1.transform.position = transform.position + new Vector3(0, Random.Range(0, height), 0);
                     }
                     else{
-                        k = false;
+                        rerolling = false;
                     }
                 }
                 // Values 0 to 4 out of 0 to 9 give the enemy half the time.
@@ -59,39 +59,39 @@ public class Platformspawner : MonoBehaviour
                 {
                     Enemy1.SetActive(false);
                 }
-                distance = platformSpawn1.transform.position;
+                lastSpawn = platformSpawn1.transform.position;
             }
             else if(randomPlatform == 6 || randomPlatform == 7)
             {
                 GameObject platformSpawn2 = Instantiate(platform2);
                 platformSpawn2.transform.position = transform.position + new Vector3(0, Random.Range(0, height), 0);
-                bool k = true;
-                while(k){
-                    if(Mathf.Abs(platformSpawn2.transform.position.y - distance.y) > distance1){
+                bool rerolling = true;
+                while(rerolling){
+                    if(Mathf.Abs(platformSpawn2.transform.position.y - lastSpawn.y) > distance1){
                         platformSpawn2.transform.position = transform.position + new Vector3(0, Random.Range(0, height), 0);
                     }
                     else{
-                        k = false;
+                        rerolling = false;
                     }
                 }
-                distance = platformSpawn2.transform.position; 
-                y = 1;
+                lastSpawn = platformSpawn2.transform.position; 
+                afterPlatform2 = 1;
             }
             else
             {
                 GameObject platformSpawn3 = Instantiate(platform3);
                 // z -0.5 puts platform3 in front of the others.
                 platformSpawn3.transform.position = transform.position + new Vector3(0, Random.Range(0, height), -0.5f);
-                bool k = true;
-                while(k){
-                    if(Mathf.Abs(platformSpawn3.transform.position.y - distance.y) > distance1){
+                bool rerolling = true;
+                while(rerolling){
+                    if(Mathf.Abs(platformSpawn3.transform.position.y - lastSpawn.y) > distance1){
                         platformSpawn3.transform.position = transform.position + new Vector3(0, Random.Range(0, height), -0.5f);
                     }
                     else{
-                        k = false;
+                        rerolling = false;
                     }
                 }
-                distance = platformSpawn3.transform.position; 
+                lastSpawn = platformSpawn3.transform.position; 
             }
         }
     }
