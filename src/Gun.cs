@@ -12,13 +12,13 @@ public class Gun : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        StartCoroutine(Wait1());
+        StartCoroutine(Shoot());
     }
 
     /// <summary>
     /// Checks input once per frame and allows at most one shot every 0.45 seconds.
     /// </summary>
-    IEnumerator Wait1()
+    IEnumerator Shoot()
     {
         while (true)
         {
@@ -40,15 +40,15 @@ public class Gun : MonoBehaviour
             // are released on the same frame.
             if (Input.GetKeyUp(KeyCode.LeftArrow))
             {
-                var game1 = Instantiate(bullet1Prefab, bullet1SpawnPoint.position, bullet1SpawnPoint.rotation);
+                var bullet = Instantiate(bullet1Prefab, bullet1SpawnPoint.position, bullet1SpawnPoint.rotation);
                 // Negative right sends the bullet left along the spawn point's own axis.
-                game1.GetComponent<Rigidbody2D>().velocity = (-bullet1SpawnPoint.right) * bulletSpeed;
+                bullet.GetComponent<Rigidbody2D>().velocity = (-bullet1SpawnPoint.right) * bulletSpeed;
                 fired = 1;
             }
             else if (Input.GetKeyUp(KeyCode.RightArrow))
             {
-                var game1 = Instantiate(bullet1Prefab, bullet1SpawnPoint.position, bullet1SpawnPoint.rotation);
-                game1.GetComponent<Rigidbody2D>().velocity = (bullet1SpawnPoint.right) * bulletSpeed;
+                var bullet = Instantiate(bullet1Prefab, bullet1SpawnPoint.position, bullet1SpawnPoint.rotation);
+                bullet.GetComponent<Rigidbody2D>().velocity = (bullet1SpawnPoint.right) * bulletSpeed;
                 fired = 1;
             }
         }
