@@ -39,8 +39,7 @@ public class DynamicJoystick : Joystick
         {
             // Drag the background by the overshoot, e.g. magnitude 1.5, threshold 1: it moves half
             // a radius.
-            Vector2 difference = normalised * (magnitude - moveThreshold) * radius;
-            background.anchoredPosition += difference;
+            background.anchoredPosition += normalised * (magnitude - moveThreshold) * radius;
         }
         base.HandleInput(magnitude, normalised, radius, cam);
     }

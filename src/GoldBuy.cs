@@ -15,7 +15,7 @@ public class GoldBuy : MonoBehaviour
         {
              if(PlayerPrefs.GetInt("Money", 0) >= 250)
              {
-                 PlayerPrefs.SetInt("Money",(PlayerPrefs.GetInt("Money")) - 250);
+                 PlayerPrefs.SetInt("Money", PlayerPrefs.GetInt("Money") - 250);
                  PlayerPrefs.SetInt("GoldLock", 1);
                  PlayerPrefs.SetInt("character", 4);
              }

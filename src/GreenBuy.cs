@@ -15,7 +15,7 @@ public class GreenBuy : MonoBehaviour
         {
              if(PlayerPrefs.GetInt("Money", 0) >= 75)
              {
-                 PlayerPrefs.SetInt("Money",(PlayerPrefs.GetInt("Money")) - 75);
+                 PlayerPrefs.SetInt("Money", PlayerPrefs.GetInt("Money") - 75);
                  PlayerPrefs.SetInt("GreenLock", 1);
                  PlayerPrefs.SetInt("character", 1);
              }

@@ -42,13 +42,13 @@ public class Gun : MonoBehaviour
             {
                 var bullet = Instantiate(bullet1Prefab, bullet1SpawnPoint.position, bullet1SpawnPoint.rotation);
                 // Negative right sends the bullet left along the spawn point's own axis.
-                bullet.GetComponent<Rigidbody2D>().velocity = (-bullet1SpawnPoint.right) * bulletSpeed;
+                bullet.GetComponent<Rigidbody2D>().velocity = -bullet1SpawnPoint.right * bulletSpeed;
                 fired = 1;
             }
             else if (Input.GetKeyUp(KeyCode.RightArrow))
             {
                 var bullet = Instantiate(bullet1Prefab, bullet1SpawnPoint.position, bullet1SpawnPoint.rotation);
-                bullet.GetComponent<Rigidbody2D>().velocity = (bullet1SpawnPoint.right) * bulletSpeed;
+                bullet.GetComponent<Rigidbody2D>().velocity = bullet1SpawnPoint.right * bulletSpeed;
                 fired = 1;
             }
         }

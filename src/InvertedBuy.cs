@@ -15,7 +15,7 @@ public class InvertedBuy : MonoBehaviour
         {
              if(PlayerPrefs.GetInt("Money", 0) >= 500)
              {
-                 PlayerPrefs.SetInt("Money",(PlayerPrefs.GetInt("Money")) - 500);
+                 PlayerPrefs.SetInt("Money", PlayerPrefs.GetInt("Money") - 500);
                  PlayerPrefs.SetInt("InvertedLock", 1);
                  PlayerPrefs.SetInt("character", 5);
              }

@@ -12,7 +12,7 @@ public class PlatSpawner : MonoBehaviour
     {
         if(Input.GetKeyUp("w") && canSpawn == 1)
         {
-            GameObject platform1 = Instantiate(platform) as GameObject;
+            GameObject platform1 = Instantiate(platform);
             // Fixed middle lane x with y 7.33.
             platform1.transform.position = new Vector3(0.01f, 7.33f, -0.1f);
             canSpawn = 0;

@@ -92,7 +92,7 @@ public class Player : MonoBehaviour
          if(collision.gameObject.CompareTag("Enemy"))
         {
             // Stored before Destroy and GameOver, because GameOver positions the canvas from it.
-            xPl = this.gameObject.transform.position.x;
+            xPl = gameObject.transform.position.x;
             Destroy(gameObject);
             gameManager.GameOver();
         }     

@@ -16,7 +16,7 @@ public class Score1 : MonoBehaviour
         // The bonus label keeps its scene text until the score is positive.
         if (score1 > 0)
         {
-            myScore1.text = ("+") + (score1.ToString());
+            myScore1.text = "+" + score1.ToString();
         }
         // The high score is saved the moment it is beaten, not at game over.
         if(score1 > PlayerPrefs.GetInt("HighScore1", 0))

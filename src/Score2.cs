@@ -16,7 +16,7 @@ public class Score2 : MonoBehaviour
         // The bonus label keeps its scene text until the score is positive.
         if (score2 > 0)
         {
-            myScore1.text = ("+") + (score2.ToString());
+            myScore1.text = "+" + score2.ToString();
         }
         // The high score is saved the moment it is beaten, not at game over.
         if (score2 > PlayerPrefs.GetInt("HighScore2", 0))
