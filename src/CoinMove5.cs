@@ -2,15 +2,15 @@ using UnityEngine;
 
 public class CoinMove5 : MonoBehaviour
 {
-    private int temp1;
+    private int coins;
     void Start()
     {
-        temp1 = MoveUp.coin1;
+        coins = MoveUp.coin1;
         int temp = 0;
         // Counts digits of the coin count beyond the first, e.g. 1000 shifts it 1.8.
-        while (temp1 > 9)
+        while (coins > 9)
         {
-            temp1 = temp1 / 10;
+            coins = coins / 10;
             temp++;
         }
         float tempX = 0f;

@@ -15,11 +15,11 @@ public class MoneyMove : MonoBehaviour
             money = money / 10;
             numDigits++;
         }
-        float b = 0;
+        float shiftX = 0;
         for(int i = 1; i <= numDigits; i++)
         {
-            b = b + 0.6f;
+            shiftX = shiftX + 0.6f;
         }
-        transform.position = transform.position + new Vector3(b, 0f, 0f);
+        transform.position = transform.position + new Vector3(shiftX, 0f, 0f);
     }
 }
